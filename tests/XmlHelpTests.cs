@@ -40,12 +40,12 @@ namespace Tests
             Assert.Equal("0", list[1].IsReply);
             Assert.Equal("single", list[1].Option);
 
+            Assert.Equal(2, list[0].XmlTagList.Count);
+            Assert.Equal(2, list[1].XmlTagList.Count);
             AssertTag(list[0].XmlTagList[0], "Title", "//h1", false, "", "");
             AssertTag(list[0].XmlTagList[1], "Body", "//div", false, "class", "\\d+");
             AssertTag(list[1].XmlTagList[0], "Link", "//a", true, "href", "^http");
             AssertTag(list[1].XmlTagList[1], "Image", "//img", true, "src", ".*");
-            Assert.Equal(2, list[0].XmlTagList.Count);
-            Assert.Equal(2, list[1].XmlTagList.Count);
         }
 
         private static void AssertTag(XmlTag tag, string name, string xpath, bool isAttribute, string attName, string attRegex)
